@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using Soma.Utils;
 
 namespace Soma.Data {
@@ -267,7 +268,7 @@ namespace Soma.Data {
 
 
         private int ModifyByResource(Expression<Func<String>> sqlKeyExpression, Object param = null) {
-            Guard.ArgumentNotNull(sqlKeyExpression, () => sqlKeyExpression);
+            Contract.ArgumentNotNull(sqlKeyExpression, () => sqlKeyExpression);
 
             using (var objectContext = GetObjectContext()) {
                 return objectContext.ExecuteResourceCommand(sqlKeyExpression, param);

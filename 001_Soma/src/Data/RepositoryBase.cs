@@ -1,5 +1,5 @@
 using System;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Linq.Expressions;
 using Soma.Properties;
@@ -179,7 +179,7 @@ namespace Soma.Data
         /// </summary>
         private int ModifyByResource(Expression<Func<string>> sqlKeyExpression, object param = null)
         {
-            Guard.ArgumentNotNull(sqlKeyExpression, () => sqlKeyExpression);
+            Contract.ArgumentNotNull(sqlKeyExpression, () => sqlKeyExpression);
             using (var objectContext = GetObjectContext())
             {
                 return objectContext.ExecuteResourceCommand(sqlKeyExpression, param);
