@@ -13,7 +13,9 @@ namespace Shop
             var connectionString = ShopContext.CreateDatabase(Path.Combine(Path.GetTempPath(), "soma-example.db"));
             var repository = new CustomerRepository(() => new ShopContext(connectionString));
 
-            repository.Insert(new Customer { Id = 1, Name = "Carol", Version = -1 });
+            var carol = new Customer { Id = 1, Name = "Carol", Version = -1 };
+            repository.Insert(carol);
+            Console.WriteLine("Inserted: {0}", carol);
             repository.InsertBatch(new[] { new Customer { Id = 2, Name = "Alice" }, new Customer { Id = 3, Name = "Bob" } });
             Console.WriteLine("Count: {0}", repository.Count());
 
