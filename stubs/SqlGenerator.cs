@@ -146,10 +146,6 @@ namespace Stubs.Sqlite
                     return "@" + parameter.ParameterName;
                 case DbParameterReferenceExpression reference:
                     return "@" + reference.ParameterName;
-                case DbNullExpression _:
-                    return "NULL";
-                case DbCastExpression cast:
-                    return Sql(cast.Argument);
                 case DbComparisonExpression comparison:
                     return "(" + Sql(comparison.Left) + " " + Operator(comparison.ExpressionKind) + " " + Sql(comparison.Right) + ")";
                 case DbAndExpression and:
