@@ -64,6 +64,7 @@ namespace Soma.Tests
             Assert.Equal(EntityState.Detached, bob.EntityState);
             Assert.Null(_repository.FindByName("Cid"));
             Assert.Equal(2, _repository.GetSingleResult(query => query.Count()));
+            Assert.Equal("Bob", _repository.GetSingleResult(query => query.Where(customer => customer.Id == 2).Select(customer => customer.Name).FirstOrDefault()));
         }
 
         [Fact]
@@ -148,6 +149,8 @@ namespace Soma.Tests
             Assert.Equal("Anna", _repository.GetSingleResult(query => query.First(customer => customer.Version == 1)).Name);
             second.Name = "Stale";
             Assert.Throws<OptimisticConcurrencyException>(() => _repository.Update(second));
+            Assert.Equal(0, second.Version);
+            Assert.Throws<OptimisticConcurrencyException>(() => _repository.Update(second));
             Assert.Equal("Anna", Sql("SELECT Name FROM Customer"));
         }
 
@@ -169,9 +172,12 @@ namespace Soma.Tests
             _repository.InsertBatch(customers);
             Assert.Equal(2, _repository.Count());
 
+            var stale = _repository.ListByName();
             customers[1].Name = "Rob";
             _repository.UpateBatch(customers);
             Assert.Equal("Ann:1 Rob:1", string.Join(" ", _repository.ListByName().Select(customer => customer.Name + ":" + customer.Version)));
+            Assert.Throws<OptimisticConcurrencyException>(() => _repository.UpateBatch(stale));
+            Assert.All(stale, customer => Assert.Equal(0, customer.Version));
 
             _repository.DeleteBatch(customers);
             Assert.Equal(0, _repository.Count());

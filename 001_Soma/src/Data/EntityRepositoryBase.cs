@@ -87,9 +87,9 @@ namespace Soma.Data
                 // disposed.
                 objectSet.MergeOption = MergeOption.NoTracking;
                 var result = queryHandler(objectSet);
-                // An enumerable result would be read after disposal, so it is rejected. Because
-                // string is IEnumerable, string results are rejected too.
-                if (result is IEnumerable)
+                // An enumerable result would be read after disposal, so it is rejected. A string is
+                // one value already read, so it is returned.
+                if (result is IEnumerable && !(result is string))
                 {
                     throw new DataException(() => Resources.SOMA1026);
                 }
@@ -193,7 +193,17 @@ namespace Soma.Data
                 // version = 4, and a row changed elsewhere causes an optimistic concurrency
                 // failure.
                 IncrementVersionIfExists(objectContext, entity);
-                objectContext.SaveChanges();
+                try
+                {
+                    objectContext.SaveChanges();
+                }
+                catch
+                {
+                    // A failed save gives the entity back the version it was read with, so a retry
+                    // is still checked against that version.
+                    RestoreVersionIfExists(objectContext, entity);
+                    throw;
+                }
                 objectContext.DetachAll();
             }
         }
@@ -266,7 +276,18 @@ namespace Soma.Data
                     objectContext.ObjectStateManager.ChangeObjectState(entity, EntityState.Modified);
                     IncrementVersionIfExists(objectContext, entity);
                 }
-                objectContext.SaveChanges();
+                try
+                {
+                    objectContext.SaveChanges();
+                }
+                catch
+                {
+                    foreach (var entity in entities)
+                    {
+                        RestoreVersionIfExists(objectContext, entity);
+                    }
+                    throw;
+                }
                 objectContext.DetachAll();
             }
         }
@@ -314,6 +335,16 @@ namespace Soma.Data
                 // The dynamic addition widens a short to int, so 32767 + 1 becomes 32768, and
                 // ChangeType then throws OverflowException.
                 versionProperty.SetValue(entity, Convert.ChangeType(version + 1, versionProperty.PropertyType), null);
+            }
+        }
+
+        private void RestoreVersionIfExists(TObjectContext context, TEntity entity)
+        {
+            var versionProperty = GetVersionProperty(context, entity);
+            if (versionProperty != null)
+            {
+                // The original value is the version the entity had when it was attached.
+                versionProperty.SetValue(entity, context.ObjectStateManager.GetObjectStateEntry(entity).OriginalValues[versionProperty.Name], null);
             }
         }
 
