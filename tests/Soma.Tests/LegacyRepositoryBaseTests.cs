@@ -141,8 +141,8 @@ namespace Soma.Tests
             _repository.Insert(order);
             Assert.Equal(2L, Sql("SELECT CustomerId FROM Orders WHERE Id = 4"));
 
-            var detached = new Order { Id = 4, CustomerId = 3 };
-            _repository.Update(detached);
+            order.CustomerId = 3;
+            _repository.Update(order);
             Assert.Equal(3L, Sql("SELECT CustomerId FROM Orders WHERE Id = 4"));
 
             _repository.Delete(new Order { Id = 1, CustomerId = 1 });

@@ -294,8 +294,10 @@ namespace Soma.Data {
                     objectContext.AddObject(_entitySetName, entity);
                 }
                 // Each call saves at once in its own context, so separate calls never share one
-                // SaveChanges.
+                // SaveChanges. The entity comes back detached, so a later call attaches it to its
+                // own context.
                 objectContext.SaveChanges();
+                objectContext.DetachAll();
             }
         }
 
@@ -313,6 +315,7 @@ namespace Soma.Data {
                 }
                 objectContext.DeleteObject(entity);
                 objectContext.SaveChanges();
+                objectContext.DetachAll();
             }
         }
 
@@ -330,6 +333,7 @@ namespace Soma.Data {
                 // written, not only the changed ones.
                 objectContext.ObjectStateManager.ChangeObjectState(entity, EntityState.Modified);
                 objectContext.SaveChanges();
+                objectContext.DetachAll();
             }
         }
 
