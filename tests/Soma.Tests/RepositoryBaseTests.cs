@@ -128,6 +128,7 @@ namespace Soma.Tests
             Assert.StartsWith("[SOMA1024]", exception.Message);
             Assert.Contains(typeof(RepositoryBase<ShopContext>).FullName, exception.Message);
 
+            Assert.Equal("contextProvider", Assert.Throws<ArgumentNullException>(() => new ShopRepository(null)).ParamName);
             Assert.Equal("contextHandler", Assert.Throws<ArgumentNullException>(() => _repository.Execute<int>(null)).ParamName);
             Assert.Equal("sqlKeyExpression", Assert.Throws<ArgumentNullException>(() => _repository.DeleteByResource(null)).ParamName);
             Assert.Equal("callback", Assert.Throws<ArgumentNullException>(() =>

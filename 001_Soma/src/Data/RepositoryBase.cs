@@ -27,6 +27,7 @@ namespace Soma.Data
 
         protected RepositoryBase(Func<TObjectContext> contextProvider)
         {
+            Contract.ArgumentNotNull(contextProvider, () => contextProvider);
             _contextProvider = contextProvider;
         }
 
