@@ -1,10 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Linq.Expressions;
 using Soma.Properties;
 using Soma.Utils;
-using Expression = System.Linq.Expressions.Expression;
 
 namespace Soma.Data
 {
@@ -99,7 +99,7 @@ namespace Soma.Data
         /// <returns>
         /// The result list of the query.
         /// </returns>
-        protected virtual System.Collections.Generic.IList<TElement> GetResultListByResource<TElement>(Expression<Func<string>> sqlKeyExpression, object param = null)
+        protected virtual IList<TElement> GetResultListByResource<TElement>(Expression<Func<string>> sqlKeyExpression, object param = null)
         {
             Contract.ArgumentNotNull(sqlKeyExpression, () => sqlKeyExpression);
             // The result is returned from inside the using block, before the context is disposed.
