@@ -33,7 +33,7 @@ namespace Soma.Data {
         /// </summary>
         /// <param name="contextProvider">コンテキストオブジェクトのファクトリー。</param>
         protected RepositoryBase(Func<TObjectContext> contextProvider)
-            : this(contextProvider, _ => _.Name) {
+            : this(contextProvider, type => type.Name) {
         }
 
         /// <summary>
