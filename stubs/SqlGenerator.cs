@@ -1,8 +1,9 @@
 // A stand-in, not part of the product: writes SQLite SQL for the command trees that Entity
 // Framework 6 hands the SQLite provider stand-in. Only the trees that the repositories' jobs
-// produce are covered: queries (scan, filter, project, sort, limit, the keyless group-by that
-// Count makes), inserts, updates and deletes. Constants become parameters.
+// produce are covered: queries (scan, filter, project, sort, limit, the group-by that Count
+// makes), inserts, updates and deletes. Constants become parameters.
 using System;
+using System.Collections.Generic;
 using System.Data.Entity.Core.Common.CommandTrees;
 using System.Data.Entity.Core.Metadata.Edm;
 using System.Linq;
@@ -13,6 +14,11 @@ namespace Stubs.Sqlite
     internal class SqlGenerator
     {
         private readonly SqliteParameterCollection _parameters;
+
+        /// <summary>
+        /// The group variable of a group-by stands for the same rows as its input variable.
+        /// </summary>
+        private readonly Dictionary<string, string> _groupVariables = new Dictionary<string, string>();
 
         /// <summary>
         /// In an insert, update or delete, columns are named without their table.
@@ -63,9 +69,11 @@ namespace Stubs.Sqlite
             {
                 case DbScanExpression _:
                     return "SELECT * FROM " + Source(expression);
-                case DbProjectExpression project when project.Projection is DbNewInstanceExpression row:
-                    var columns = string.Join(", ", row.Arguments.Select((argument, i) =>
-                        Sql(argument) + " AS " + Quote(((RowType)row.ResultType.EdmType).Properties[i].Name)));
+                case DbProjectExpression project:
+                    var columns = project.Projection is DbNewInstanceExpression row
+                        ? string.Join(", ", row.Arguments.Select((argument, i) =>
+                            Sql(argument) + " AS " + Quote(((RowType)row.ResultType.EdmType).Properties[i].Name)))
+                        : Sql(project.Projection);
                     return "SELECT " + columns + " FROM " + From(project.Input);
                 case DbFilterExpression filter:
                     return "SELECT * FROM " + From(filter.Input) + " WHERE " + Sql(filter.Predicate);
@@ -74,11 +82,14 @@ namespace Stubs.Sqlite
                         Sql(key.Expression) + (key.Ascending ? " ASC" : " DESC")));
                 case DbLimitExpression limit:
                     return "SELECT * FROM " + Source(limit.Argument) + " LIMIT " + Sql(limit.Limit);
-                case DbGroupByExpression groupBy when groupBy.Keys.Count == 0:
+                case DbGroupByExpression groupBy:
+                    _groupVariables[groupBy.Input.GroupVariableName] = groupBy.Input.VariableName;
                     var names = ((RowType)((CollectionType)groupBy.ResultType.EdmType).TypeUsage.EdmType).Properties;
-                    var items = groupBy.Aggregates.Select(Aggregate)
+                    var items = groupBy.Keys.Select(Sql)
+                        .Concat(groupBy.Aggregates.Select(Aggregate))
                         .Select((item, i) => item + " AS " + Quote(names[i].Name));
-                    return "SELECT " + string.Join(", ", items) + " FROM " + Source(groupBy.Input.Expression) + " AS " + Quote(groupBy.Input.VariableName);
+                    var sql = "SELECT " + string.Join(", ", items) + " FROM " + Source(groupBy.Input.Expression) + " AS " + Quote(groupBy.Input.VariableName);
+                    return groupBy.Keys.Count == 0 ? sql : sql + " GROUP BY " + string.Join(", ", groupBy.Keys.Select(Sql));
             }
             throw new NotSupportedException(expression.ExpressionKind.ToString());
         }
@@ -128,20 +139,39 @@ namespace Stubs.Sqlite
                     {
                         return Quote(property.Property.Name);
                     }
-                    return Quote(variable.VariableName) + "." + Quote(property.Property.Name);
+                    string name;
+                    return Quote(_groupVariables.TryGetValue(variable.VariableName, out name) ? name : variable.VariableName) + "." + Quote(property.Property.Name);
                 case DbConstantExpression constant:
                     var parameter = _parameters.Add(new SqliteParameter("p__const" + _parameters.Count, constant.Value));
                     return "@" + parameter.ParameterName;
                 case DbParameterReferenceExpression reference:
                     return "@" + reference.ParameterName;
-                case DbComparisonExpression comparison when comparison.ExpressionKind == DbExpressionKind.Equals:
-                    return "(" + Sql(comparison.Left) + " = " + Sql(comparison.Right) + ")";
+                case DbComparisonExpression comparison:
+                    return "(" + Sql(comparison.Left) + " " + Operator(comparison.ExpressionKind) + " " + Sql(comparison.Right) + ")";
                 case DbAndExpression and:
                     return "(" + Sql(and.Left) + " AND " + Sql(and.Right) + ")";
+                case DbOrExpression or:
+                    return "(" + Sql(or.Left) + " OR " + Sql(or.Right) + ")";
                 case DbNotExpression not:
                     return "(NOT " + Sql(not.Argument) + ")";
+                case DbIsNullExpression isNull:
+                    return "(" + Sql(isNull.Argument) + " IS NULL)";
             }
             throw new NotSupportedException(expression.ExpressionKind.ToString());
+        }
+
+        private static string Operator(DbExpressionKind kind)
+        {
+            switch (kind)
+            {
+                case DbExpressionKind.Equals: return "=";
+                case DbExpressionKind.NotEquals: return "<>";
+                case DbExpressionKind.LessThan: return "<";
+                case DbExpressionKind.LessThanOrEquals: return "<=";
+                case DbExpressionKind.GreaterThan: return ">";
+                case DbExpressionKind.GreaterThanOrEquals: return ">=";
+            }
+            throw new NotSupportedException(kind.ToString());
         }
 
         private static string Quote(string name)
