@@ -73,7 +73,7 @@ namespace Soma.Tests
             SeedCustomers("Cid", "Ann", "Bob");
 
             Assert.Equal(new[] { "Ann", "Bob", "Cid" }, _repository.ListByName().Select(customer => customer.Name));
-            Assert.Equal(new[] { 3 }, _repository.GetResultList(query => query.Where(customer => customer.Name == "Bob").Select(customer => customer.Id)));
+            Assert.Equal(new[] { 2, 3 }, _repository.GetResultList(query => query.Where(customer => customer.Id >= 2).Select(customer => customer.Id)));
             Assert.Null(_repository.GetResultList<Customer>(query => null));
         }
 
